@@ -251,9 +251,7 @@ namespace ChangeManagement
             // Step 1, calculate MD5 hash from input
             using (MD5 md5 = System.Security.Cryptography.MD5.Create())
             {
-                // ASCII maps every non-ASCII character to '?', so texts that differ only in such
-                // characters hash the same.
-                byte[] inputBytes = System.Text.Encoding.ASCII.GetBytes( input );
+                byte[] inputBytes = System.Text.Encoding.UTF8.GetBytes( input );
                 byte[] hash = md5.ComputeHash( inputBytes );
                 // Step 2, convert byte array to hex string
                 StringBuilder sb = new StringBuilder();

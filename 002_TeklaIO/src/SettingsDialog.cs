@@ -649,6 +649,7 @@ namespace TeklaIO
 			if (this.settings != null)
 			{
 				this.settings.AutomaticChoose = this.cb_AutomaticChoose.Checked;
+				this.settings.DisplayTextOutput = this.cb_DisplayTextOutput.Checked;
 				this.settings.UseActualsAsStartNumber = this.cb_UseActualsAsStartNumber.Checked;
 				this.settings.TryToSetMainParts = this.cb_TryToSetMainPart.Checked;
 				this.settings.IncludeProfile = this.cb_IncludeProfile.Checked;
@@ -664,6 +665,26 @@ namespace TeklaIO
 				this.settings.EnableDummyRebarParent = this.cb_EnableDummyRebarParent.Checked;
 				// Writes "Undefined" when no version button is checked.
 				this.settings.ChoosenVersion = this.GetChoosenVersion();
+			}
+		}
+
+		/// <summary>
+		/// With automatic choice on, checks the newest installed version that has its plugin: the
+		/// panel lists the buttons newest first. Otherwise, or with none enabled, the selection stays.
+		/// </summary>
+		private void Choose()
+		{
+			if (this.cb_AutomaticChoose.Checked)
+			{
+				this.SearchInstalledVersions();
+				foreach (Control control in this.flowLayoutPanel1.Controls)
+				{
+					if (control.Enabled)
+					{
+						(control as RadioButton).Checked = true;
+						return;
+					}
+				}
 			}
 		}
 
@@ -896,6 +917,27 @@ namespace TeklaIO
 			// after the null check in Shown.
 			this.settings.ChoosenVersion = "";
 			this.Choose();
+		}
+
+		/// <summary>
+		/// Only the designer's English texts ship, so each option keeps its text and shows it as its
+		/// tooltip.
+		/// </summary>
+		private void uiTranslation()
+		{
+			this.SetOptionToolTips(this);
+		}
+
+		private void SetOptionToolTips(Control parent)
+		{
+			foreach (Control control in parent.Controls)
+			{
+				if (control is CheckBox || control is RadioButton)
+				{
+					this.ToolTip1.SetToolTip(control, control.Text);
+				}
+				this.SetOptionToolTips(control);
+			}
 		}
 
 		private void SettingsDialog_Load(object sender, EventArgs e)
