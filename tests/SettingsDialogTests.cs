@@ -90,6 +90,8 @@ public class SettingsDialogTests
         }
         string install = Path.Combine( Path.GetTempPath(), Guid.NewGuid().ToString() );
         string plugin = Path.Combine( Application.StartupPath, "TeklaIO2024.dll" );
+        string plugins = Path.Combine( Application.StartupPath, "Plugins" );
+        bool hadPlugins = Directory.Exists( plugins );
         try
         {
             Directory.CreateDirectory( Path.Combine( install, "2024.0", "nt", "bin" ) );
@@ -99,6 +101,15 @@ public class SettingsDialogTests
             {
                 setup.SetValue( "AppDir", install );
             }
+            // 2022 takes the other way at each step: MainDir, bin\ and its plugin under Plugins\2022.
+            Directory.CreateDirectory( Path.Combine( install, "2022.0", "bin" ) );
+            File.WriteAllText( Path.Combine( install, "2022.0", "bin", "TeklaStructures.exe" ), "" );
+            Directory.CreateDirectory( Path.Combine( plugins, "2022" ) );
+            File.WriteAllText( Path.Combine( plugins, "2022", "TeklaIO2022.dll" ), "" );
+            using (RegistryKey setup = Registry.LocalMachine.CreateSubKey( Root + @"\2022.0\setup" ))
+            {
+                setup.SetValue( "MainDir", install );
+            }
 
             CSettings settings = new CSettings { AutomaticChoose = true, ChoosenVersion = "2019" };
             bool storedWins = false, onlyInstalledEnabled = false;
@@ -106,7 +117,8 @@ public class SettingsDialogTests
             Show( settings, dialog =>
             {
                 storedWins = Find<RadioButton>( dialog, "rb_TeklaIO2019" ).Checked;
-                onlyInstalledEnabled = Find<RadioButton>( dialog, "rb_TeklaIO2024" ).Enabled && !Find<RadioButton>( dialog, "rb_TeklaIO2022" ).Enabled;
+                onlyInstalledEnabled = Find<RadioButton>( dialog, "rb_TeklaIO2024" ).Enabled && Find<RadioButton>( dialog, "rb_TeklaIO2022" ).Enabled
+                    && !Find<RadioButton>( dialog, "rb_TeklaIO2021" ).Enabled;
                 CheckBox automatic = Find<CheckBox>( dialog, "cb_AutomaticChoose" );
                 automatic.Checked = false;
                 afterToggle = settings.ChoosenVersion;
@@ -120,8 +132,10 @@ public class SettingsDialogTests
         }
         finally
         {
+            Registry.LocalMachine.DeleteSubKeyTree( Root + @"\2022.0", false );
             Registry.LocalMachine.DeleteSubKeyTree( created, false );
             File.Delete( plugin );
+            Directory.Delete( hadPlugins ? Path.Combine( plugins, "2022" ) : plugins, true );
             Directory.Delete( install, true );
         }
     }
