@@ -96,6 +96,10 @@ public class ManagerTests : IDisposable
         Guid counter;
         manager.GetCounterObjectGuid( A, Status.eOS_Modified, out counter );
         Assert.Equal( CounterA, counter );
+
+        // The next pass compares against the edited data.
+        manager.SetAllAsDeleted();
+        Assert.Equal( Status.eOS_NotChanged, manager.GetStatus( A, "Gerenda ü" ) );
     }
 
     [Fact]

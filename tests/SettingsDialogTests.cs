@@ -127,7 +127,8 @@ public class SettingsDialogTests
             } );
             Assert.True( storedWins );
             Assert.True( onlyInstalledEnabled );
-            Assert.Equal( "", afterToggle );
+            // Toggling leaves the stored version to OK or Cancel.
+            Assert.Equal( "2019", afterToggle );
             Assert.Equal( "2024", settings.ChoosenVersion );
         }
         finally

@@ -77,7 +77,7 @@ namespace ChangeManagement
             }
 
 
-            FileName = Path.GetDirectoryName( InputFileName ) + "\\" + Path.GetFileNameWithoutExtension( InputFileName ) + ".dat";          
+            FileName = Path.Combine( Path.GetDirectoryName( InputFileName ), Path.GetFileNameWithoutExtension( InputFileName ) + ".dat" );          
 
             return ReadFromFile();
         }
@@ -164,9 +164,9 @@ namespace ChangeManagement
                 {
                     res = ObjectStatusEnum.eOS_Modified;
                 }        
-                // The stored hash is kept rather than replaced with the new one, so the next
-                // comparison is still against the hash recorded when the object was added.
-                Data[ObjectGuid] = Tuple.Create( tmp.Item1, tmp.Item2, res ); 
+                // The stored hash is replaced with the new one, so the next pass compares
+                // against the data seen in this one.
+                Data[ObjectGuid] = Tuple.Create( tmp.Item1, hashed, res ); 
                 return res;
             }
 

@@ -912,10 +912,7 @@ namespace TeklaIO
 
 		private void cb_AutomaticChoose_CheckedChanged(object sender, EventArgs e)
 		{
-			// Switching automatic choice discards the stored version so that Choose decides again.
-			// Settings must be non-null here, which holds because the handler is attached only
-			// after the null check in Shown.
-			this.settings.ChoosenVersion = "";
+			// Switching automatic choice lets Choose decide again; the settings change only on OK.
 			this.Choose();
 		}
 
