@@ -620,8 +620,7 @@ namespace TeklaIO
 			this.cb_AutomaticChoose.Checked = this.settings.AutomaticChoose;
 			this.Choose();
 			// The handler is attached only after the checkbox has been loaded from settings and
-			// Choose has run, so loading does not trigger the handler and clear the stored
-			// version.
+			// Choose has run, so loading does not trigger the handler and run Choose twice.
 			this.cb_AutomaticChoose.CheckedChanged += new EventHandler(this.cb_AutomaticChoose_CheckedChanged);
 			// An empty ChoosenVersion leaves whatever button Choose or the designer selected.
 			if (this.settings.ChoosenVersion != "")
