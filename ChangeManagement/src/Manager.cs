@@ -180,7 +180,7 @@ namespace ChangeManagement
         {
             // Marks every entry so that those not seen again through GetStatus stay eOS_Deleted
             // and can be dropped by RemoveDeletedObjects.
-            Data = Data.ToDictionary( kvp => kvp.Key ,kvp => Tuple.Create( kvp.Value.Item1, kvp.Value.Item2, ObjectStatusEnum.eOS_Deleted ) ); ;
+            Data = Data.ToDictionary( kvp => kvp.Key ,kvp => Tuple.Create( kvp.Value.Item1, kvp.Value.Item2, ObjectStatusEnum.eOS_Deleted ) );
         }
 
         public bool AddNewObject(Guid ObjectGuid, Guid CounterObjectGuid, string ObjectData)
@@ -188,9 +188,7 @@ namespace ChangeManagement
             // A duplicate Guid is rejected and the existing entry is kept.
             if( Enabled == false ) { return true; }
 
-            Tuple<Guid, string, ObjectStatusEnum> tmp;
-
-            if (Data.TryGetValue( ObjectGuid, out tmp ))
+            if (Data.ContainsKey( ObjectGuid ))
             {
                 return false;
             }
