@@ -30,17 +30,17 @@ namespace ChangeManagement
             CM = ChangeManagementManager;
 
             // Retrieve and categorize objects based on modification state
-            int ContainsUntracked = CM.GetObjectInGroups(out NewObjects, out NotModifieds, out Modifieds, out Deleteds);
+            int GroupedObjectCount = CM.GetObjectInGroups(out NewObjects, out NotModifieds, out Modifieds, out Deleteds);
             // The warning below compares this total with the value returned by the grouping call.
             int ObjectCount = CM.GetObjectCount();
 
             // Warn if there are untracked objects
-            if (ContainsUntracked != ObjectCount)
+            if (GroupedObjectCount != ObjectCount)
             {
                 // The title shows the grouping result over the total count. For example, 8 and 10
                 // give "Review Changes Warning Untracked Objects(8/10)".
                 Text = "Review Changes Warning Untracked Objects("
-                    + ContainsUntracked.ToString() + "/"
+                    + GroupedObjectCount.ToString() + "/"
                     + ObjectCount.ToString() + ")";
             }
 
