@@ -149,10 +149,9 @@ namespace TeklaIO
 
 		private void DisposeComponents()
 		{
-			System.ComponentModel.Container container = this.components;
-			if (container != null)
+			if (this.components != null)
 			{
-				container.Dispose();
+				this.components.Dispose();
 			}
 		}
 
@@ -625,11 +624,10 @@ namespace TeklaIO
 			// An empty ChoosenVersion leaves whatever button Choose or the designer selected.
 			if (this.settings.ChoosenVersion != "")
 			{
-				string empty = "";
 				// Maps a stored version to its radio button name by dropping dots and commas and
 				// turning "i" into "1", so "2019i" finds rb_TeklaIO20191 and "21.1" finds
 				// rb_TeklaIO211. Any other "i" in the string is also turned into "1".
-				Control[] found = this.Controls.Find("rb_TeklaIO" + this.settings.ChoosenVersion.Replace(".", empty).Replace(",", empty).Replace("i", "1"), true);
+				Control[] found = this.Controls.Find("rb_TeklaIO" + this.settings.ChoosenVersion.Replace(".", "").Replace(",", "").Replace("i", "1"), true);
 				if (found != null && found.Length > 0)
 				{
 					(found[0] as RadioButton).Checked = true;
